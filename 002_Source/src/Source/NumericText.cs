@@ -8,7 +8,7 @@ namespace Linear
 {
 	public class NumericText : QuietText
 	{
-		public enum Mode { Dec, Hex, Double };
+		public enum Mode { Decimal, Hex, Double, Dec = Decimal };
 		public const string DEF_DEC_FORMAT = "D";
 		public const string DEF_HEX_FORMAT = "X";
 		public const string DEF_DOUBLE_FORMAT = "0.######";
@@ -48,7 +48,7 @@ namespace Linear
 			{
 				switch(mode)
 				{
-					case Mode.Dec:
+					case Mode.Decimal:
 						this.format = DEF_DEC_FORMAT; break;
 					case Mode.Hex:
 						this.format = DEF_HEX_FORMAT; break;
@@ -60,7 +60,7 @@ namespace Linear
 			}
 			else
 			{
-				if(mode != Mode.Dec && mode != Mode.Hex && mode != Mode.Double)
+				if(mode != Mode.Decimal && mode != Mode.Hex && mode != Mode.Double)
 				{
 					throw new ArgumentException("Invalid mode");
 				}
@@ -136,7 +136,7 @@ namespace Linear
 
 		private void validate()
 		{
-			if(mode == Mode.Dec)
+			if(mode == Mode.Decimal)
 			{
 				int i;
 				if(Int32.TryParse(Text, out i))

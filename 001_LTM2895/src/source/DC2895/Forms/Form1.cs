@@ -576,17 +576,17 @@ namespace LTM2895
 
         private void demoManualMenu_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www.vendor.example/docs/demo-board-manual/dc2895afa.pdf");
+            System.Diagnostics.Process.Start("xdg-open", "http://www.vendor.example/docs/demo-board-manual/dc2895afa.pdf");
         }
 
         private void ltmProdPageMenu_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www.vendor.example/product/LTM2895");
+            System.Diagnostics.Process.Start("xdg-open", "http://www.vendor.example/product/LTM2895");
         }
 
         private void ltcProdPageMenu_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www.vendor.example/product/LTC2642");
+            System.Diagnostics.Process.Start("xdg-open", "http://www.vendor.example/product/LTC2642");
         }
 
         #endregion Menu event handlers
