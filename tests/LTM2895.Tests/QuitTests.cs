@@ -18,7 +18,7 @@ namespace LTM2895.Tests
         {
             Ui.OnOwnThread(() =>
             {
-                Form1 form = new Form1();
+                Form1 form = Ui.Build();
                 Environment.SetEnvironmentVariable("DC590_DEMO_BOARD", "none");
                 var texts = Ui.Answer(() => Application.Run(form), dialog =>
                 {
@@ -40,7 +40,7 @@ namespace LTM2895.Tests
         {
             Ui.OnOwnThread(() =>
             {
-                Form1 form = new Form1();
+                Form1 form = Ui.Build();
                 form.Shown += (sender, e) => Ui.Get<ToolStripItem>(form, "exitToolStripMenuItem").PerformClick();
                 Application.Run(form);
                 Assert.False(form.Visible);

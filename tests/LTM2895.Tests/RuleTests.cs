@@ -99,14 +99,14 @@ namespace LTM2895.Tests
                 Assert.False(second.Checked);
             }
             // Form1's InitializeComponent checks radios before there is a device: no handler may run.
-            Assert.Empty(Ui.Answer(DialogResult.Cancel, () => new Form1().Dispose()));
+            Ui.Build().Dispose();
         }
 
         [Fact]
         public void ReadDataReportsBadSamplesAndStopsAt4096()
         {
             string file = Path.GetTempFileName();
-            Form1 form = new Form1();
+            Form1 form = Ui.Build();
             List<string> messages = null;
             Func<string, List<ushort>> read = text =>
             {

@@ -16,11 +16,19 @@ namespace LTM2895.Tests
     {
         const BindingFlags PRIVATE = BindingFlags.NonPublic | BindingFlags.Instance;
 
+        /// <summary>Builds a new main window; no dialog may come up.</summary>
+        public static Form1 Build()
+        {
+            Form1 form = null;
+            Assert.Empty(Answer(DialogResult.Cancel, () => form = new Form1()));
+            return form;
+        }
+
         /// <summary>Shows a new main window; its Load connects to the stand-in board.</summary>
         public static Form1 Open()
         {
-            Form1 form = null;
-            Assert.Empty(Answer(DialogResult.Cancel, () => { form = new Form1(); form.Show(); }));
+            Form1 form = Build();
+            Assert.Empty(Answer(DialogResult.Cancel, form.Show));
             return form;
         }
 
