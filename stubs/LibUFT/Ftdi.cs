@@ -72,11 +72,11 @@ namespace LibUFT
                             Board.LoadPattern(received);
                         break;
                     case 'S': // send a byte
-                        transfer(Convert.ToByte(text.Substring(i + 1, 2), 16));
+                        transfer(FromHexBytes((byte)text[i + 1], (byte)text[i + 2]));
                         i += 2;
                         break;
                     case 'T': // transceive a byte
-                        answer.Append(transfer(Convert.ToByte(text.Substring(i + 1, 2), 16)).ToString("X2"));
+                        answer.Append(transfer(FromHexBytes((byte)text[i + 1], (byte)text[i + 2])).ToString("X2"));
                         i += 2;
                         break;
                     case 'Z':
