@@ -51,11 +51,8 @@ namespace LibUFT
             Console.WriteLine("DC2895: " + names[address] + " <- 0x" + value.ToString("X2"));
             if (address == EVENT_REG)
             {
-                // 0x01 clears the loop back fault (0x02), 0x02 the isolator fault (0x01).
-                if ((value & 0x01) != 0)
-                    Registers[EVENT_REG] &= 0xFD;
-                if ((value & 0x02) != 0)
-                    Registers[EVENT_REG] &= 0xFE;
+                // Each bit written clears the latched fault that reads back in it.
+                Registers[EVENT_REG] &= (byte)~value;
                 return;
             }
             Registers[address] = value;

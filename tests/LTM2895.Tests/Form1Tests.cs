@@ -271,6 +271,7 @@ namespace LTM2895.Tests
             Assert.StartsWith("Device Communication Error: Error:\nThe DC590 controller is not attached.", texts.Single());
             Assert.NotNull(Get<Device>("device"));
             Read();
+            Assert.True(Get<Timer>("timer1").Enabled); // the status display goes on after the retry
 
             texts = Ui.Answer(DialogResult.OK, () => form.HandleError(new InvalidOperationException("bug")));
             Assert.Contains("Please contact support", texts.Single());

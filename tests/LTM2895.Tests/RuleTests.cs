@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using LibUFT;
 using Linear;
@@ -67,6 +69,14 @@ namespace LTM2895.Tests
             Ui.TypeAndLeave(field, "0.25"); // left unchanged: no event
             Assert.Equal(new[] { 65535, 65535, 31, -5, 0.25 }, changes.Select(change => change.Value));
             Assert.Equal(new[] { true, true, true, false, false }, changes.Select(change => change.IsInt));
+
+            // Its decimal point stays a point under a culture whose decimal separator is a comma.
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            Ui.Enter(field, "1.5");
+            Thread.CurrentThread.CurrentCulture = culture;
+            Assert.Equal(1.5, field.Value);
+            Assert.Equal("1.5", field.Text);
         }
 
         [Fact]

@@ -192,12 +192,12 @@ namespace LTM2895
 
         public void clearLoopbackFault()
         {
-            writeByte(EVENT_REG, 0x01);
+            writeByte(EVENT_REG, LOOPBACK_FAULT_MASK);
         }
 
         public void clearIsoFault()
         {
-            writeByte(EVENT_REG, 0x02);
+            writeByte(EVENT_REG, ISO_FAULT_MASK);
         }
 
         private void setUserData(IList<UInt16> data)

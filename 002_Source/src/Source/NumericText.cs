@@ -155,7 +155,7 @@ namespace Linear
 			else
 			{
 				double i;
-				if(Double.TryParse(Text, out i))
+				if(Double.TryParse(Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out i))
 				{
 					value = Math.Max(minimum, Math.Min(maximum, i));
 				}
@@ -214,7 +214,7 @@ namespace Linear
 		private void SetText(double value)
 		{
 			if(mode == Mode.Double)
-				base.SetTextQuiet(value.ToString(format));
+				base.SetTextQuiet(value.ToString(format, CultureInfo.InvariantCulture));
 			else
 				base.SetTextQuiet(((int)value).ToString(format));
 		}

@@ -43,7 +43,10 @@ namespace LTM2895
                 {
                     device.close();
                     device = null;
-                    ensureConnected();
+                    if (ensureConnected())
+                    {
+                        timer1.Start();
+                    }
                 }
             }
             else
