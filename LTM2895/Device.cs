@@ -106,8 +106,8 @@ namespace LTM2895
 
         public byte getFpgaVersion()
         {
-            int temp1 = 1;
-            return ftdi.ReadSPIAtAddress(FPGA_VERSION_REG, ref temp1, false)[0];
+            int numberToRead = 1;
+            return ftdi.ReadSPIAtAddress(FPGA_VERSION_REG, ref numberToRead, false)[0];
         }
 
         public struct DeviceData{ public bool dacCleared, isoOn, outputEnable;
@@ -118,7 +118,7 @@ namespace LTM2895
         public DeviceData read()
         {
             int numberToRead = NUM_TO_READ;
-            byte[] result = ftdi.ReadSPIAtAddress(0, ref numberToRead, false);
+            byte[] result = ftdi.ReadSPIAtAddress(STATUS_REG, ref numberToRead, false);
             return bytesToDevData(result);
         }
 
@@ -158,7 +158,7 @@ namespace LTM2895
         public void enableOutput(bool isDc)
         {
             writeCommandByte(CMD_WAVEFORM_OFF_MASK);
-            writeCommandByte(MAX_BYTES);
+            writeCommandByte(CMD_REL_DAC_MASK);
             if(isDc)
                 writeCommandByte(CMD_UPDATE_USER_WORD);
             else
@@ -186,8 +186,7 @@ namespace LTM2895
                 throw new Exception("Program logic error, bad divisor value");
 
             // The divisor can be 1 though 256. Subtract one to make it calculate correctly.
-            byte tmp = (byte)(divisor - 1);
-            writeByte(WAVEFORM_DIV_REG, tmp);
+            writeByte(WAVEFORM_DIV_REG, (byte)(divisor - 1));
         }
 
         public void clearLoopbackFault()
@@ -251,12 +250,12 @@ namespace LTM2895
                 writeByte(CONFIG_REG, (byte)(mode == OutputMode.user ? IS_USER_PATTERN_MASK : 0));
                 writeCommandByte(CMD_WAVEFORM_ON_MASK);
             }
-            writeCommandByte(MAX_BYTES);
+            writeCommandByte(CMD_REL_DAC_MASK);
         }
 
         private byte[] transceiveSpiAtAddress(byte address, byte[] values)
         {
-            const int CHUNK_SIZE = 64;
+            const int CHUNK_SIZE = MAX_BYTES;
             // Clear the write bit while doing the subsequent reads.
             byte[] result = new byte[values.Length];
 
@@ -303,8 +302,8 @@ namespace LTM2895
             // Deadlock avoidance, try three times to see the next sample clock.
             for(int i = 0; i < 3; i++)
             {
-                int temp = 1;
-                if ((ftdi.ReadSPIAtAddress(STATUS_REG, ref temp, false)[0] & DAC_UPDATE_MASK) == 0)
+                int numberToRead = 1;
+                if ((ftdi.ReadSPIAtAddress(STATUS_REG, ref numberToRead, false)[0] & DAC_UPDATE_MASK) == 0)
                     return;
                 Thread.Sleep(0);
             }
@@ -330,12 +329,12 @@ namespace LTM2895
 
             return new DeviceData
             {
-                dacCleared = ((byte)(data[0] & DAC_CLEAR_MASK)) != 0x00,
-                isoOn = ((byte)(data[0] & ISO_ON_MASK)) != 0x00,
-                outputEnable = ((byte)(data[0] & OUTPUT_ENABLE_MASK)) != 0x00,
+                dacCleared = (data[0] & DAC_CLEAR_MASK) != 0x00,
+                isoOn = (data[0] & ISO_ON_MASK) != 0x00,
+                outputEnable = (data[0] & OUTPUT_ENABLE_MASK) != 0x00,
                 fpgaImage = (byte)(data[0] & FPGA_IMAGE_MASK),
-                loopbackFault = ((byte)(data[2] & LOOPBACK_FAULT_MASK)) != 0x00,
-                isoFault = ((byte)(data[2] & ISO_FAULT_MASK)) != 0x00,
+                loopbackFault = (data[2] & LOOPBACK_FAULT_MASK) != 0x00,
+                isoFault = (data[2] & ISO_FAULT_MASK) != 0x00,
             };
         }
 
