@@ -184,8 +184,7 @@ namespace LTM2895
         {
             if (control.NumberMode == Linear.NumericText.Mode.Double) //volts
             {
-                double value = control.Value;
-                return (ushort)((control.Value + 5.0) / (10.0 / 65536.0));
+                return (ushort)((control.Value - Device.OFFSET) / Device.LSB);
             }
 
             return (ushort)control.Value;
@@ -198,7 +197,7 @@ namespace LTM2895
                 return control.Value;
             }
 
-            return control.Value * (10.0 / 65536.0) - 5.0;
+            return control.Value * Device.LSB + Device.OFFSET;
         }
 
         private ushort[] makeSquareWaveData()
@@ -312,8 +311,8 @@ namespace LTM2895
             List<ushort> data = new List<ushort>();
             using (var reader = new StreamReader(filePath))
             {
-                data.Capacity = 4096;
-                for (int i = 1; i <= 4096; ++i)
+                data.Capacity = Device.MAX_USER_SAMPLES;
+                for (int i = 1; i <= Device.MAX_USER_SAMPLES; ++i)
                 {
                     string s = reader.ReadLine();
                     if (String.IsNullOrWhiteSpace(s))
@@ -425,7 +424,7 @@ namespace LTM2895
             double value = getValueInVolts(numText);
             numText.NumberMode = Linear.NumericText.Mode.Double;
             numText.Minimum = -5.0;                                     // -5V
-            numText.Maximum = (double)0x7FFF * 5.0 / (double)0x8000;    // 4.99985V
+            numText.Maximum = 0x7FFF * 5.0 / 0x8000;                    // 4.99985V
             numText.Value = value;
         }
 
