@@ -141,7 +141,7 @@ namespace Linear
 				int i;
 				if(Int32.TryParse(Text, out i))
 				{
-					value = Math.Max(minimum, Math.Min(maximum, (double)i));
+					value = Math.Max(minimum, Math.Min(maximum, i));
 				}
 			}
 			else if(mode == Mode.Hex)
@@ -149,7 +149,7 @@ namespace Linear
 				int i;
 				if(Int32.TryParse(Text, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out i))
 				{
-					value = Math.Max(minimum, Math.Min(maximum, (double)i));
+					value = Math.Max(minimum, Math.Min(maximum, i));
 				}
 			}
 			else
